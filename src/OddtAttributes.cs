@@ -14,7 +14,7 @@ using Microsoft.Phone.Controls;
 namespace OddtAttributes
 {
     // Attribute definition
-    [AttributeUsage(AttributeTargets.Assembly)]
+    [AttributeUsage(AttributeTargets.Assembly, AllowMultiple = true)]
     public class OddtMenuItem : Attribute
     {
         // Internal variables

@@ -1,0 +1,60 @@
+/*
+ * A plain stand-in for the Windows Phone platform (its SDK and the device cannot be had here):
+ * only the types and members that src/OddtAttributes.cs uses.
+ */
+using System.Collections.Generic;
+
+namespace System.Windows
+{
+    public enum Visibility { Visible, Collapsed }
+
+    public class ResourceDictionary : Dictionary<object, object> { }
+}
+
+namespace System.Windows.Controls
+{
+    public class Page
+    {
+        public ResourceDictionary Resources { get; } = new ResourceDictionary();
+    }
+}
+
+namespace System.Windows.Media
+{
+    public readonly record struct Color(byte A, byte R, byte G, byte B)
+    {
+        public static Color FromArgb(byte a, byte r, byte g, byte b) => new Color(a, r, g, b);
+    }
+
+    public static class Colors
+    {
+        public static Color Gray => Color.FromArgb(255, 128, 128, 128);
+        public static Color Black => Color.FromArgb(255, 0, 0, 0);
+        public static Color White => Color.FromArgb(255, 255, 255, 255);
+    }
+
+    public abstract class Brush { }
+
+    public class SolidColorBrush : Brush
+    {
+        public SolidColorBrush(Color color) { Color = color; }
+        public Color Color { get; }
+    }
+}
+
+namespace Microsoft.Phone.Controls
+{
+    using System.Windows.Controls;
+    using System.Windows.Media;
+
+    public class PhoneApplicationPage : Page
+    {
+        // The device theme: black background (dark theme) unless set; white is the light theme.
+        public static Color ThemeBackground = Colors.Black;
+
+        public PhoneApplicationPage()
+        {
+            Resources["PhoneBackgroundColor"] = ThemeBackground;
+        }
+    }
+}
