@@ -4,7 +4,7 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Media;
-using Microsoft.Phone.Controls;
+using System.Windows;
 using OddtAttributes;
 
 [assembly: OddtMenuItem(OddtMenuItemStatus.Live, "Signal", "Signal strength", "/Signal.xaml", Priority = 1)]
@@ -19,7 +19,7 @@ class Program
     {
         Enum.TryParse(args.FirstOrDefault(), true, out RadioTechnology device);
         if (args.Contains("light"))
-            PhoneApplicationPage.ThemeBackground = Colors.White;
+            Application.Current.Resources["PhoneBackgroundColor"] = Colors.White;
 
         var menu = typeof(Program).Assembly.GetCustomAttributes<OddtMenuItem>().OrderBy(m => m.Priority);
         foreach (var item in menu)

@@ -57,10 +57,10 @@ namespace OddtAttributes
                 {
                     // Use of PhoneApplicationPage
                     PhoneApplicationPage page = new Microsoft.Phone.Controls.PhoneApplicationPage();
-                    // A new page is created on every read only to look up the theme's background
-                    // colour; opaque white means the light theme, so black text is used, and any
-                    // other background gives white text.
-                    if ((Color)page.Resources["PhoneBackgroundColor"] == Color.FromArgb(255, 255, 255, 255))
+                    // A new page's own resources hold no theme keys, so the theme's background colour
+                    // is read from the application's; opaque white means the light theme, so black
+                    // text is used, and any other background gives white text.
+                    if ((Color)Application.Current.Resources["PhoneBackgroundColor"] == Color.FromArgb(255, 255, 255, 255))
                         return new SolidColorBrush(Colors.Black);
                     else
                         return new SolidColorBrush(Colors.White);

@@ -9,12 +9,21 @@ namespace System.Windows
     public enum Visibility { Visible, Collapsed }
 
     public class ResourceDictionary : Dictionary<object, object> { }
+
+    public class Application
+    {
+        public static Application Current { get; } = new Application();
+
+        // The device theme's resources; the dark theme (black background) unless set.
+        public ResourceDictionary Resources { get; } = new ResourceDictionary { ["PhoneBackgroundColor"] = Media.Colors.Black };
+    }
 }
 
 namespace System.Windows.Controls
 {
     public class Page
     {
+        // A page's own resources, empty until the app adds some; theme keys are not among them.
         public ResourceDictionary Resources { get; } = new ResourceDictionary();
     }
 }
@@ -45,16 +54,6 @@ namespace System.Windows.Media
 namespace Microsoft.Phone.Controls
 {
     using System.Windows.Controls;
-    using System.Windows.Media;
 
-    public class PhoneApplicationPage : Page
-    {
-        // The device theme: black background (dark theme) unless set; white is the light theme.
-        public static Color ThemeBackground = Colors.Black;
-
-        public PhoneApplicationPage()
-        {
-            Resources["PhoneBackgroundColor"] = ThemeBackground;
-        }
-    }
+    public class PhoneApplicationPage : Page { }
 }

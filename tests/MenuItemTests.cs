@@ -3,7 +3,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows;
 using System.Windows.Media;
-using Microsoft.Phone.Controls;
 using OddtAttributes;
 using Xunit;
 
@@ -50,16 +49,16 @@ public class MenuItemTests
             all.Select(d => Entry(d).Visibility));
 
         Color Foreground(string d) => ((SolidColorBrush)Entry(d).ForegroundColor).Color;
-        var theme = PhoneApplicationPage.ThemeBackground;
+        var theme = Application.Current.Resources["PhoneBackgroundColor"];
         try
         {
             Assert.Equal(new[] { Colors.White, Colors.Gray, Colors.White, Colors.White }, all.Select(Foreground));
-            PhoneApplicationPage.ThemeBackground = Colors.White;
+            Application.Current.Resources["PhoneBackgroundColor"] = Colors.White;
             Assert.Equal(new[] { Colors.Black, Colors.Gray, Colors.Black, Colors.Black }, all.Select(Foreground));
         }
         finally
         {
-            PhoneApplicationPage.ThemeBackground = theme;
+            Application.Current.Resources["PhoneBackgroundColor"] = theme;
         }
     }
 
