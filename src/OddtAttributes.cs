@@ -60,7 +60,7 @@ namespace OddtAttributes
                     // A new page's own resources hold no theme keys, so the theme's background colour
                     // is read from the application's; opaque white means the light theme, so black
                     // text is used, and any other background gives white text.
-                    if ((Color)Application.Current.Resources["PhoneBackgroundColor"] == Color.FromArgb(255, 255, 255, 255))
+                    if ((Color)Application.Current.Resources["PhoneBackgroundColor"] == Colors.White)
                         return new SolidColorBrush(Colors.Black);
                     else
                         return new SolidColorBrush(Colors.White);
@@ -73,7 +73,7 @@ namespace OddtAttributes
             {
                 // Relies on the enum's numeric order: Beta (2) and Live (3) are enabled, while
                 // Planned (0) and Alpha (1) are not.
-                return (this.status > OddtMenuItemStatus.Alpha) ? true : false;
+                return this.status > OddtMenuItemStatus.Alpha;
             }
         }
         public RadioTechnology RadioType

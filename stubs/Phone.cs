@@ -30,16 +30,13 @@ namespace System.Windows.Controls
 
 namespace System.Windows.Media
 {
-    public readonly record struct Color(byte A, byte R, byte G, byte B)
-    {
-        public static Color FromArgb(byte a, byte r, byte g, byte b) => new Color(a, r, g, b);
-    }
+    public readonly record struct Color(byte A, byte R, byte G, byte B);
 
     public static class Colors
     {
-        public static Color Gray => Color.FromArgb(255, 128, 128, 128);
-        public static Color Black => Color.FromArgb(255, 0, 0, 0);
-        public static Color White => Color.FromArgb(255, 255, 255, 255);
+        public static Color Gray => new Color(255, 128, 128, 128);
+        public static Color Black => new Color(255, 0, 0, 0);
+        public static Color White => new Color(255, 255, 255, 255);
     }
 
     public abstract class Brush { }
