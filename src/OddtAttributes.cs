@@ -8,8 +8,6 @@
 using System;
 using System.Windows;
 using System.Windows.Media;
-using System.Windows.Controls;
-using Microsoft.Phone.Controls;
 
 namespace OddtAttributes
 {
@@ -55,11 +53,9 @@ namespace OddtAttributes
                     return new SolidColorBrush(Colors.Gray);
                 else
                 {
-                    // Use of PhoneApplicationPage
-                    PhoneApplicationPage page = new Microsoft.Phone.Controls.PhoneApplicationPage();
-                    // A new page's own resources hold no theme keys, so the theme's background colour
-                    // is read from the application's; opaque white means the light theme, so black
-                    // text is used, and any other background gives white text.
+                    // The theme's background colour is read from the application's resources; opaque
+                    // white means the light theme, so black text is used, and any other background
+                    // gives white text.
                     if ((Color)Application.Current.Resources["PhoneBackgroundColor"] == Colors.White)
                         return new SolidColorBrush(Colors.Black);
                     else

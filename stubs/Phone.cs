@@ -19,15 +19,6 @@ namespace System.Windows
     }
 }
 
-namespace System.Windows.Controls
-{
-    public class Page
-    {
-        // A page's own resources, empty until the app adds some; theme keys are not among them.
-        public ResourceDictionary Resources { get; } = new ResourceDictionary();
-    }
-}
-
 namespace System.Windows.Media
 {
     public readonly record struct Color(byte A, byte R, byte G, byte B);
@@ -46,11 +37,4 @@ namespace System.Windows.Media
         public SolidColorBrush(Color color) { Color = color; }
         public Color Color { get; }
     }
-}
-
-namespace Microsoft.Phone.Controls
-{
-    using System.Windows.Controls;
-
-    public class PhoneApplicationPage : Page { }
 }
